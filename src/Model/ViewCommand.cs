@@ -46,7 +46,7 @@ namespace Test_Design.Model
         /// <param name="execute">The execution logic.</param>
         /// <param name="canExecute">The execution status logic.</param>
         public ViewCommand(Action execute, Func<bool> canExecute)
-            : this(execute != null ? p => execute() : (Action<object>)null, null)
+            : this(execute != null ? p => execute() : (Action<object>)null, canExecute)
         {
         }
 
