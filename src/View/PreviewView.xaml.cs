@@ -33,6 +33,7 @@ namespace Test_Design.View
             // are not bound.
             ReportDataSource ds = new ReportDataSource(vm.DsName, vm.Data);
             printPreview.DataSources.Add(ds);
+            printPreview.ReportPath = vm.ReportPath;
             printPreview.RefreshReport();
         }
     }
