@@ -34,7 +34,7 @@ namespace Test_Design.Tests
         }
 
         [Fact]
-        public void SetValueRaisesChangingBeforeTheWriteAndChangedAfterItUnlessTheValueIsEqual()
+        public void SetValueRaisesChangingBeforeTheWriteAndChangedAfterItUnlessTheValueIsEqualOrTheNameEmpty()
         {
             Categorie cat = new Categorie { Code = "A" };
             List<string> events = new List<string>();
@@ -42,6 +42,7 @@ namespace Test_Design.Tests
             cat.PropertyChanged += (s, e) => events.Add("Changed " + e.PropertyName + " " + cat.Code);
 
             cat.SetValue("Code", "A");
+            cat.SetValue("", "B");
             Assert.Empty(events);
 
             cat.SetValue("Code", "B");
