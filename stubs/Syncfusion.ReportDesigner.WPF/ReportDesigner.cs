@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Xml.Linq;
+using Syncfusion.RDL.DOM;
 
 namespace Syncfusion.Windows.Reports.Designer
 {
@@ -28,7 +29,7 @@ namespace Syncfusion.Windows.Reports.Designer
 
         public void OpenReport(string path)
         {
-            XNamespace rd = "http://schemas.microsoft.com/SQLServer/reporting/reportdesigner";
+            XNamespace rd = Namespaces.ReportDesigner;
             XElement info = XDocument.Load(path).Descendants(rd + "DataSetInfo").First();
             string typeName = info.Element(rd + "ObjectDataSourceType").Value.Split(',')[0];
             Type type = Assemblies.Select(a => a.GetType(typeName)).First(t => t != null);
