@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Test_Design.Model;
 using Test_Design.ViewModel;
 using Xunit;
@@ -15,14 +16,22 @@ namespace Test_Design.Tests
         [Fact]
         public void DesignerKeepsAnExistingTemplateAndGetDataReturnsFreshCategories()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(TemplatePath));
-            File.WriteAllText(TemplatePath, "<Report />");
             CategorieViewModel main = new CategorieViewModel();
 
             // DesignerViewModel is internal, and Mono aborts on InternalsVisibleTo in an assembly
             // whose attributes name WPF types, so it is reached by reflection, as the designer does.
             Type designer = typeof(CategorieViewModel).Assembly.GetType("Test_Design.ViewModel.DesignerViewModel");
             object vm = Activator.CreateInstance(designer);
+
+            // A template that cannot be written is an error, not a silent success. Mono cannot
+            // list the WPF types that prepareReport looks through, so the save is called itself.
+            MethodInfo save = designer.GetMethod("SaveSerialize", BindingFlags.NonPublic | BindingFlags.Instance);
+            string missing = Path.Combine(Path.GetDirectoryName(TemplatePath), "missing", "report.rdlc");
+            var failure = Assert.Throws<TargetInvocationException>(() => save.Invoke(vm, new object[] { missing, new Syncfusion.RDL.DOM.ReportDefinition() }));
+            Assert.IsType<DirectoryNotFoundException>(failure.InnerException);
+
+            Directory.CreateDirectory(Path.GetDirectoryName(TemplatePath));
+            File.WriteAllText(TemplatePath, "<Report />");
             designer.GetMethod("SetData").Invoke(vm, new object[] { typeof(Categorie), main.LstCategorie });
             IList data = (IList)designer.GetMethod("GetData").Invoke(vm, null);
 

@@ -71,7 +71,15 @@ namespace Test_Design.ViewModel
         {
             DesignerView view = new DesignerView();
             DesignerViewModel vm = new DesignerViewModel();
-            vm.SetData(typeof(Model.Categorie), LstCategorie);
+            try
+            {
+                vm.SetData(typeof(Model.Categorie), LstCategorie);
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             // Set before ShowDialog so the window's Loaded handlers can read it.
             view.DataContext = vm;
             view.ShowDialog();

@@ -190,14 +190,9 @@ namespace Test_Design.ViewModel
             // Gives the report designer namespace the "rd" prefix in the saved XML.
             namespaces.Add("rd", "http://schemas.microsoft.com/SQLServer/reporting/reportdesigner");
 
-            try
-            {
-                TextWriter writer = new StreamWriter(reportPath);
+            // A failed write is left to the caller, so the designer is not opened without a template.
+            using (TextWriter writer = new StreamWriter(reportPath))
                 serializer.Serialize(writer, report, namespaces);
-                writer.Close();
-            }
-            catch
-            { }
         }
         #endregion
     }
