@@ -16,6 +16,9 @@ namespace Test_Design.Model
         }
         String[] Caterg = { "Boisson", "Legume", "Viande" };
         Decimal[] Prix = { 2.56m, 5.64m, 3.87m, 1.99m, 4.20m, 9.99m, 6.49m, 8.99m, 7.49m };
+        // One generator for the whole list: time-seeded ones made in quick succession repeat the
+        // same numbers.
+        Random nbRng = new Random();
         
         
         public Service()
@@ -30,7 +33,6 @@ namespace Test_Design.Model
         private void genereCateg()
         {
             Categorie cat;
-            Random nbRng = new Random();
             int rng;
             int i = 1;
             foreach (String s in Caterg)
@@ -46,7 +48,6 @@ namespace Test_Design.Model
         {
             Product art;
             String nom, desc;
-            Random nbRng = new Random();
             decimal prix;
             for (int i = 1; i <= recurence; i++)
             {
@@ -54,7 +55,7 @@ namespace Test_Design.Model
                 // Oids are unique only within a category.
                 nom = string.Format("{0} {1}", aCat.Nom, i);
                 desc = string.Format("{0} Lorem ipsum dolor sit amet, consectetur adipisicing elit.Mollitia aspernatur, aperiam assumenda magnam consectetur id doloribus officia.", nom);
-                prix = Prix[nbRng.Next(0, 8)];
+                prix = Prix[nbRng.Next(0, Prix.Length)];
                 // Every product gets a Tva of 20.0.
                 art = new Product() { Oid = i, Nom = nom, Description = desc, Tva = 20.0m, PrixUnitaireHT = prix };
                 aCat.LstProduct.Add(art);
