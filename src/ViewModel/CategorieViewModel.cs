@@ -78,6 +78,8 @@ namespace Test_Design.ViewModel
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                // The window is never shown; closing it keeps it from holding the program open.
+                view.Close();
                 return;
             }
             // Set before ShowDialog so the window's Loaded handlers can read it.
