@@ -17,7 +17,7 @@ namespace Test_Design.ViewModel
     {
         private string m_ReportPath;
         private System.Collections.IList m_Data;
-        private Type m_info;
+        private Type m_ObjType;
 
         ReportDefinition m_Report = new ReportDefinition();
 
@@ -34,7 +34,7 @@ namespace Test_Design.ViewModel
         public void SetData(Type aObjType, System.Collections.IList aData)
         {
             Data = aData;
-            info = aObjType;
+            ObjType = aObjType;
             m_ReportPath = AppDomain.CurrentDomain.BaseDirectory + "ReportTemplate/report.rdlc";
 
             if(!File.Exists(m_ReportPath))            
@@ -51,13 +51,13 @@ namespace Test_Design.ViewModel
                 OnPropertyChanged("ReportPath");
             }
         }
-        public Type info
+        public Type ObjType
         {
-            get { return m_info; }
+            get { return m_ObjType; }
             private set
             {
-                m_info = value;
-                OnPropertyChanged("info");
+                m_ObjType = value;
+                OnPropertyChanged("ObjType");
             }
         }
 
@@ -83,7 +83,7 @@ namespace Test_Design.ViewModel
             return Data;
         }
         /// <summary>
-        /// Order matters: prepareDataSet and prepareSource read info, so SetData must have set it
+        /// Order matters: prepareDataSet and prepareSource read ObjType, so SetData must have set it
         /// first.
         /// </summary>
         private ReportDefinition prepareReport()
@@ -106,7 +106,7 @@ namespace Test_Design.ViewModel
             DataSource rtr = new DataSource();
             // For Categorie this gives "Categorie_Src", which must equal Query.DataSourceName in
             // prepareDataSet.
-            rtr.Name = info.Name + "_Src";
+            rtr.Name = ObjType.Name + "_Src";
 
             return rtr;
         }
@@ -120,24 +120,24 @@ namespace Test_Design.ViewModel
             var types = (from t in Assembly.GetExecutingAssembly().GetTypes() where  t.Name==this.GetType().Name  select t);
             var methodInfo = types.First().GetMethod("GetData");
 
-            dsInfo.TableName = info.Name;
-            dsInfo.DataSetName = info.Name;
+            dsInfo.TableName = ObjType.Name;
+            dsInfo.DataSetName = ObjType.Name;
             // The template records the assembly-qualified type name and the GetData signature, so
             // the data can be fetched by reflection.
             dsInfo.ObjectDataSourceType = types.First().AssemblyQualifiedName;
             dsInfo.ObjectDataSourceSelectMethod = methodInfo.Name;
             dsInfo.ObjectDataSourceSelectMethodSignature = methodInfo.ToString();
 
-            ds.Name = info.Name;
+            ds.Name = ObjType.Name;
             ds.Query = new Query();
             //requète local
             ds.Query.CommandText = "/* Local Query */";
             ds.Query.CommandType = CommandType.Text;
-            ds.Query.DataSourceName = info.Name + "_Src";
+            ds.Query.DataSourceName = ObjType.Name + "_Src";
 
             ds.DataSetInfo = dsInfo;
 
-            ds.DataSetObject = info.Name;
+            ds.DataSetObject = ObjType.Name;
             ds.Fields = new Fields();
             genereField(ref ds);
 
@@ -149,7 +149,7 @@ namespace Test_Design.ViewModel
             // Properties are sorted by name and inherited ones are included. For Categorie the
             // fields are Archiver, Code, DateCreation, DateModification, Nom, Oid, Supprimer;
             // LstProduct and ClassName are excluded by NotMapped.
-            foreach(var prop in info.GetProperties().OrderBy(f=>f.Name))
+            foreach(var prop in ObjType.GetProperties().OrderBy(f=>f.Name))
             {
                 if (prop.GetCustomAttributes(typeof(NotMappedAttribute), true).Count() == 0)
                 {
