@@ -14,7 +14,7 @@ namespace Test_Design.Model
                 m_LstCategorie = value;
             }
         }
-        String[] Caterg = { "Boisson", "Legume", "Viande" };
+        String[] Categ = { "Boisson", "Legume", "Viande" };
         Decimal[] Prix = { 2.56m, 5.64m, 3.87m, 1.99m, 4.20m, 9.99m, 6.49m, 8.99m, 7.49m };
         // One generator for the whole list: time-seeded ones made in quick succession repeat the
         // same numbers.
@@ -35,7 +35,7 @@ namespace Test_Design.Model
             Categorie cat;
             int rng;
             int i = 1;
-            foreach (String s in Caterg)
+            foreach (String s in Categ)
             {
                 cat = new Categorie() { Nom = s, Oid = i };
                 rng = nbRng.Next(1, 20);
