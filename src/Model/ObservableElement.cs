@@ -85,7 +85,7 @@ namespace Test_Design.Model
         public object GetValue(string aPropertyName)
         {
             object rtr = null;
-            var info = (GetType().GetProperty(aPropertyName));
+            var info = GetType().GetProperty(aPropertyName);
 
             if (info.CanRead)            
                 rtr = info.GetValue(this, null);
