@@ -69,7 +69,6 @@ namespace Test_Design.ViewModel
         /// </summary>
         private void OnDesigner()
         {
-            DesignerView view = new DesignerView();
             DesignerViewModel vm = new DesignerViewModel();
             try
             {
@@ -78,10 +77,9 @@ namespace Test_Design.ViewModel
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                // The window is never shown; closing it keeps it from holding the program open.
-                view.Close();
                 return;
             }
+            DesignerView view = new DesignerView();
             // Set before ShowDialog so the window's Loaded handlers can read it.
             view.DataContext = vm;
             view.ShowDialog();
